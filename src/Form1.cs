@@ -246,7 +246,15 @@ namespace U160_SDK
 
         private void pictureBox_Readme_Taobao_Click(object sender, EventArgs e)
         {
-            Process.Start("https://shop.example/");
+            try
+            {
+                Process.Start("https://shop.example/");
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono 6.8 can't start a URL on its own; xdg-open hands it to the browser.
+                Process.Start("xdg-open", "https://shop.example/");
+            }
         }
 
         private void button_QSPI_MultiReadWrite_Click(object sender, EventArgs e)
