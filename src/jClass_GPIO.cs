@@ -1,5 +1,3 @@
-using System;
-
 namespace U160_SDK
 {
     /// <summary>

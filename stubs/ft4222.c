@@ -48,6 +48,12 @@ static struct iface *get(void *handle)
     return i >= 1 && i <= 2 && dev[i - 1].open ? &dev[i - 1] : NULL;
 }
 
+/* Declares d as the interface of an open handle, else returns the invalid-handle status. */
+#define DEVICE(d, handle)             \
+    struct iface *d = get(handle);    \
+    if (!d)                           \
+        return FT4222_INVALID_HANDLE
+
 static FILE *log_begin(struct iface *d, const char *call)
 {
     const char *path = getenv("FT4222_LOG");
@@ -98,9 +104,7 @@ unsigned FT_OpenEx(const char *desc, unsigned flags, void **handle)
 
 unsigned FT_Close(void *handle)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->open = 0;
     log_end(log_begin(d, "FT_Close"), "");
     return FT4222_OK;
@@ -108,9 +112,7 @@ unsigned FT_Close(void *handle)
 
 unsigned FT4222_SetClock(void *handle, int clk)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->clk = clk;
     log_end(log_begin(d, "FT4222_SetClock"), " SYS_CLK 0x%X", clk);
     return FT4222_OK;
@@ -118,9 +120,7 @@ unsigned FT4222_SetClock(void *handle, int clk)
 
 unsigned FT4222_SetSuspendOut(void *handle, int enable)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->suspend_out = enable;
     log_end(log_begin(d, "FT4222_SetSuspendOut"), " 0x%X", enable);
     return FT4222_OK;
@@ -128,9 +128,7 @@ unsigned FT4222_SetSuspendOut(void *handle, int enable)
 
 unsigned FT4222_SetWakeUpInterrupt(void *handle, int enable)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->wakeup_int = enable;
     log_end(log_begin(d, "FT4222_SetWakeUpInterrupt"), " 0x%X", enable);
     return FT4222_OK;
@@ -139,9 +137,7 @@ unsigned FT4222_SetWakeUpInterrupt(void *handle, int enable)
 /* dir[i]: GPIO_OUTPUT = 0, GPIO_INPUT = 1 */
 unsigned FT4222_GPIO_Init(void *handle, const int dir[4])
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     memcpy(d->gpio_dir, dir, sizeof d->gpio_dir);
     log_end(log_begin(d, "FT4222_GPIO_Init"), " dir 0x%X 0x%X 0x%X 0x%X", dir[0], dir[1], dir[2], dir[3]);
     return FT4222_OK;
@@ -149,9 +145,7 @@ unsigned FT4222_GPIO_Init(void *handle, const int dir[4])
 
 unsigned FT4222_GPIO_Write(void *handle, int port, int value)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     if (port < 0 || port > 3 || d->gpio_dir[port] != 0)
         return FT4222_GPIO_WRITE_NOT_SUPPORTED;
     d->gpio_val[port] = value != 0;
@@ -161,9 +155,7 @@ unsigned FT4222_GPIO_Write(void *handle, int port, int value)
 
 unsigned FT4222_I2CMaster_Init(void *handle, unsigned kbps)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->mode = I2C_MASTER;
     d->kbps = kbps;
     log_end(log_begin(d, "FT4222_I2CMaster_Init"), " kbps 0x%X", kbps);
@@ -173,9 +165,7 @@ unsigned FT4222_I2CMaster_Init(void *handle, unsigned kbps)
 /* A write's first byte sets the slave's register pointer; the rest is stored from it on. */
 unsigned FT4222_I2CMaster_Write(void *handle, uint16_t addr, const uint8_t *buf, uint16_t size, uint16_t *done)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     if (d->mode != I2C_MASTER)
         return FT4222_IS_NOT_I2C_MODE;
     addr &= 0x7F;
@@ -196,9 +186,7 @@ unsigned FT4222_I2CMaster_Write(void *handle, uint16_t addr, const uint8_t *buf,
 
 unsigned FT4222_I2CMaster_Read(void *handle, uint16_t addr, uint8_t *buf, uint16_t size, uint16_t *done)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     if (d->mode != I2C_MASTER)
         return FT4222_IS_NOT_I2C_MODE;
     addr &= 0x7F;
@@ -214,9 +202,7 @@ unsigned FT4222_I2CMaster_Read(void *handle, uint16_t addr, uint8_t *buf, uint16
 
 unsigned FT4222_SPIMaster_Init(void *handle, int io, int clk, int cpol, int cpha, uint8_t sso)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     d->mode = io;
     d->spi_clk = clk;
     d->spi_cpol = cpol;
@@ -228,9 +214,7 @@ unsigned FT4222_SPIMaster_Init(void *handle, int io, int clk, int cpol, int cpha
 
 unsigned FT4222_SPIMaster_SingleReadWrite(void *handle, uint8_t *rd, const uint8_t *wr, uint16_t size, uint16_t *done, int end)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     if (d->mode != 1)
         return FT4222_IS_NOT_SPI_SINGLE_MODE;
     memmove(rd, wr, size);
@@ -245,9 +229,7 @@ unsigned FT4222_SPIMaster_SingleReadWrite(void *handle, uint8_t *rd, const uint8
 /* The bytes read are those written in the same transaction, in order, repeated as needed. */
 unsigned FT4222_SPIMaster_MultiReadWrite(void *handle, uint8_t *rd, const uint8_t *wr, uint8_t single, uint16_t multi, uint16_t nread, uint32_t *done)
 {
-    struct iface *d = get(handle);
-    if (!d)
-        return FT4222_INVALID_HANDLE;
+    DEVICE(d, handle);
     if (d->mode != 2 && d->mode != 4)
         return FT4222_IS_NOT_SPI_MULTI_MODE;
     FILE *f = log_begin(d, "FT4222_SPIMaster_MultiReadWrite");
