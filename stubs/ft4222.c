@@ -169,13 +169,10 @@ unsigned FT4222_I2CMaster_Write(void *handle, uint16_t addr, const uint8_t *buf,
     if (d->mode != I2C_MASTER)
         return FT4222_IS_NOT_I2C_MODE;
     addr &= 0x7F;
-    for (unsigned i = 0; i < size; i++)
-    {
-        if (i == 0)
-            i2c_ptr[addr] = buf[0];
-        else
-            i2c_reg[addr][i2c_ptr[addr]++] = buf[i];
-    }
+    if (size > 0)
+        i2c_ptr[addr] = buf[0];
+    for (unsigned i = 1; i < size; i++)
+        i2c_reg[addr][i2c_ptr[addr]++] = buf[i];
     *done = size;
     FILE *f = log_begin(d, "FT4222_I2CMaster_Write");
     fprintf(f, " slave 0x%X", addr);
