@@ -273,7 +273,7 @@ namespace U160_SDK
                 bRet = true;
 
 
-            byte[] pData_Input = new byte[2];
+            byte[] pData_Input = new byte[3];
             // pData holds the 1 single-line byte followed by the 2 multi-line bytes, matching the
             // counts 1 and 2 passed below.
             byte[] pData = new byte[3];
@@ -311,7 +311,7 @@ namespace U160_SDK
             else
                 bRet = true;
 
-            byte[] pData_Input = new byte[2];
+            byte[] pData_Input = new byte[3];
             // Same layout as the quad example: 1 single-line byte, then 2 multi-line bytes.
             byte[] pData = new byte[3];
             pData[0] = 0x12;
