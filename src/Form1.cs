@@ -169,7 +169,7 @@ namespace U160_SDK
 
             // The ref to element 0 gives the native call the start of the array, so the array must
             // hold at least the count passed. Here both are wlen_Temp.
-            bok = (jClass_FT4222.FT4222_STATUS.FT4222_OK == jClass_FT4222.FT4222_I2CMaster_Read(jClass_FT4222.ftHandle, slaveAdd, ref pData_Temp[0], (UInt16)wlen_Temp, ref BytesWritten));
+            bok = (jClass_FT4222.FT4222_STATUS.FT4222_OK == jClass_FT4222.FT4222_I2CMaster_Read(jClass_FT4222.ftHandle, slaveAdd, ref pData_Temp[0], wlen_Temp, ref BytesWritten));
             if (!bok)
                 bRet = false;
             else
