@@ -79,8 +79,7 @@ namespace U160_SDK
             // 53619.5, truncated to 53619 (0xD173). A VIO outside 1.65–3.3 gives a value that does
             // not fit a UInt16, and the unchecked cast result is then unspecified.
             UInt16 iValue = (UInt16)(((2.0 * VIO - 3.3) / 3.3) * 0xFFFF);
-            bool bok = Config_Set_VIO_2(iValue);
-            return bok;
+            return Config_Set_VIO_2(iValue);
         }
 
         bool Config_Set_VIO_2(UInt16 iValue)
